@@ -6,10 +6,9 @@ using NDxsPlay;
 // NCommon's example: two parts of a player that share annotations through the library.
 class Program
 {
-	// The store part: it keeps a graph info and an annotation, guarded by SingleLock.
+	// The store part: it keeps a graph info, guarded by SingleLock.
 	static object iStore = new object();
 	static TAnnotationGraphInfo iGraphInfo;
-	static TAnnotation iKept;
 
 	static void Main()
 	{
@@ -25,7 +24,7 @@ class Program
 		iGraphInfo = new TAnnotationGraphInfo { iId = lFirst.iId, iPeriod = lFirst.iPeriod };
 		getpropertystgraphinfodelegate lGet = aProperty => { using (new SingleLock(iStore)) return iGraphInfo; };
 		setpropertystgraphinfo lSet = (aProperty, aValue) => { using (new SingleLock(iStore)) iGraphInfo = aValue; };
-		setpropertyannotationdelegate lHand = (aProperty, aValue, aType) => { using (new SingleLock(iStore)) { iKept = aValue; iKept.iHandled = true; } };
+		setpropertyannotationdelegate lHand = (aProperty, aValue, aType) => { using (new SingleLock(iStore)) aValue.iHandled = true; };
 
 		TAnnotationGraphInfo lInfo = lGet(TProperty.EPropertyNone);
 		lInfo.iPeriod = lSecond.iPeriod;
