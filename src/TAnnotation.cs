@@ -45,8 +45,7 @@ namespace NCommon
 		{
 			// MemberwiseClone copies value fields; the players, form and owner stay shared, so
 			// disposing one on the clone affects the original.
-			TAnnotation lClone = (TAnnotation)this.MemberwiseClone();
-			return lClone;
+			return (TAnnotation)this.MemberwiseClone();
 		}
 
 	}
