@@ -6,8 +6,6 @@ namespace NCommon
     /// </summary>
     public class CGlobalDefs
     {
-        public CGlobalDefs() { }
-
         public static short ZeroValue = 0;
         public static short ExtensionLen = 4;
         public static short OneValue = 1;
